@@ -27,6 +27,8 @@ namespace Com.BELMEVEL.Functions
 				// A parameter that is not a Date yields null instead of an error.
 				return result; // return null;
 			}
+			if (date == null)
+				return result; // a null parameter casts without error, but is no Date either
 
 			// Get the number of days in the month
 			int year = date.GetYear() + 1900;

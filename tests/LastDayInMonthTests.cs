@@ -23,6 +23,7 @@ namespace Com.BELMEVEL.Functions.Tests
 			LastDayInMonth function = new LastDayInMonth();
 			Assert.Null(function.Evaluate(null, new object[0]));
 			Assert.Null(function.Evaluate(null, new object[] { "hello" }));
+			Assert.Null(function.Evaluate(null, new object[] { null }));
 		}
 
 		[Fact]
